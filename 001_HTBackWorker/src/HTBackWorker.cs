@@ -320,6 +320,13 @@ namespace HTBackWorker
             }
         }
         /// <summary>
+        /// Sends the exception on the exception token.
+        /// </summary>
+        protected void Send(Exception ex)
+        {
+            Send(ex, MessengerToken.BackWorker_Exception);
+        }
+        /// <summary>
         /// For errors that arrive as text, such as an exception reported from the other side; a new
         /// Exception carrying only the message is broadcast, while the given stack trace appears
         /// only in the dialog.
@@ -504,41 +511,41 @@ namespace HTBackWorker
                     // Types not listed here are ignored apart from the busy release.
                     switch (e.MsgType.Type)
                     {
-                        case DataType.ConfData:
+                        case DataType.InitData:
                             SetConfData(e.ConfArgs);
                             break;
 
                         // Lists are filled before the loading message goes out, so its receivers
                         // see the new Global data.
-                        case DataType.RootData:
+                        case DataType.GetAllUnitAndSchool:
                             SetAllUnitAndSchool(e.GameDataArgs);
                             Messenger.Default.Send(e, MessengerToken.BackWorker_Loading);
                             break;
 
                         // The changed unit is merged into UnitList before receivers of the
                         // selection message run.
-                        case DataType.SelectedUnitData:
+                        case DataType.GetUnit:
                             UpdateUnit(e.GameDataArgs.UpdateUnit);
                             Messenger.Default.Send(e, MessengerToken.BackWorker_SelectedUnitChanged);
                             break;
 
                         // A school reply carries both units and schools; both are merged before
                         // the message goes out.
-                        case DataType.SelectedSchoolData:
+                        case DataType.GetSchool:
                             UpdateUnit(e.GameDataArgs.UpdateUnit);
                             UpdateSchool(e.GameDataArgs.UpdateSchool);
                             Messenger.Default.Send(e, MessengerToken.BackWorker_SelectedSchoolChanged);
                             break;
 
-                        case DataType.SelectedSkill:
+                        case DataType.GetSkillEffect:
                             Messenger.Default.Send(e.GameDataArgs, MessengerToken.BackWorker_UpdateSkillEffect);
                             break;
-                        case DataType.SelectedArtifact:
+                        case DataType.GetArtifactSkillEffect:
                             Messenger.Default.Send(e.GameDataArgs, MessengerToken.BackWorker_UpdateArtifactSkillEffect);
                             break;
                         // Units from another saved game go into the cache lists, not into
                         // UnitList.
-                        case DataType.CacheUnitData:
+                        case DataType.GetCacheUnit:
                             SetCacheUnit(e.GameDataArgs.Units);
                             break;
                     }
@@ -574,13 +581,13 @@ namespace HTBackWorker
 
                 if (clientMemory != null && clientMemory.State && !isInitData)
                 {
-                    WriteData(new MsgData(new MsgType(MessengerToken.BackWorker_Loading, DataType.ConfData)));
+                    WriteData(new MsgData(new MsgType(MessengerToken.BackWorker_Loading, DataType.InitData)));
                 }
                 else
                 {
                     // Also reached when the client's State is false; then the write may fail and
                     // be reported through WriteData's catch.
-                    WriteData(new MsgData(new MsgType(2, DataType.RootData)));
+                    WriteData(new MsgData(new MsgType(2, DataType.GetAllUnitAndSchool)));
                 }
             }
             catch (Exception e)
@@ -627,12 +634,12 @@ namespace HTBackWorker
 
                 if (u != null)
                 {
-                    WriteData(new MsgData(new MsgType(3, DataType.SelectedUnitData), u.UUID));
+                    WriteData(new MsgData(new MsgType(3, DataType.GetUnit), u.UUID));
                 }
                 School s = obj as School;
                 if (s != null)
                 {
-                    WriteData(new MsgData(new MsgType(4, DataType.SelectedSchoolData), s.UUID));
+                    WriteData(new MsgData(new MsgType(4, DataType.GetSchool), s.UUID));
                 }
             }
             catch (Exception e)
@@ -692,7 +699,7 @@ namespace HTBackWorker
                 if (dataWindow.ShowDialog(DialogService._window) is CacheData t)
                 {
                     SelectedCacheData = t;
-                    WriteData(new MsgData(new MsgType(8, DataType.CacheUnitData), new TransferUnitArgs(t.Folder)));
+                    WriteData(new MsgData(new MsgType(8, DataType.GetCacheUnit), new TransferUnitArgs(t.Folder)));
 
                 }
                 else
@@ -750,7 +757,7 @@ namespace HTBackWorker
             {
                 if (SelectedCacheData != null && TransferData != null && SelectedCacheUnitList != null && SelectedCacheUnitList.Count > 0)
                 {
-                    WriteData(new MsgData(new MsgType(700, DataType.StartTransferUnit), new TransferUnitArgs(SelectedCacheData.Folder, TransferData, SelectedCacheUnitList)));
+                    WriteData(new MsgData(new MsgType(700, DataType.Transfer), new TransferUnitArgs(SelectedCacheData.Folder, TransferData, SelectedCacheUnitList)));
                 }
             }
             catch (Exception e)
@@ -947,7 +954,7 @@ namespace HTBackWorker
             if (!isInitData)
             {
                 isInitData = true;
-                WriteData(new MsgData(new MsgType(2, DataType.RootData)));
+                WriteData(new MsgData(new MsgType(2, DataType.GetAllUnitAndSchool)));
             }
 
         }

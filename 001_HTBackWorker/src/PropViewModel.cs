@@ -4,7 +4,7 @@
  * WriteData. Messenger token 1 (Loading) fills the catalogue and rank-pack labels and clears the
  * unit. Token 2 (SelectedUnitChanged) then sets UnitData, which every command handler needs before
  * it sends anything. Each handler reads UnitData.UUID, wraps its payload in PropArgs under a
- * numeric MsgType code with DataType.PROP, and calls WriteData. Errors are passed to Send rather
+ * numeric MsgType code with DataType.Prop, and calls WriteData. Errors are passed to Send rather
  * than thrown. Token 18 refreshes the artifact skill effects separately from the commands.
  */
 using GalaSoft.MvvmLight.CommandWpf;
@@ -350,7 +350,7 @@ namespace HTBackWorker
                             // If no count was set, an empty collection is sent under code 300.
                             ObservableCollection<Prop> allProp = GetUnitProp();
                             PropArgs args = new PropArgs(uuid, allProp);
-                            MsgType msgType = new MsgType(300, DataType.PROP);
+                            MsgType msgType = new MsgType(300, DataType.Prop);
                             MsgData newdata = new MsgData(msgType, args);
 
                             WriteData(newdata);
@@ -366,7 +366,7 @@ namespace HTBackWorker
                     {
                         string uuid = UnitData.UUID;
                         PropArgs args = new PropArgs(uuid, 2);
-                        MsgType msgType = new MsgType(301, DataType.PROP);
+                        MsgType msgType = new MsgType(301, DataType.Prop);
                         MsgData newdata = new MsgData(msgType, args);
 
                         WriteData(newdata);
@@ -375,7 +375,7 @@ namespace HTBackWorker
                     {
                         string uuid = UnitData.UUID;
                         PropArgs args = new PropArgs(uuid, 3);
-                        MsgType msgType = new MsgType(301, DataType.PROP);
+                        MsgType msgType = new MsgType(301, DataType.Prop);
                         MsgData newdata = new MsgData(msgType, args);
 
                         WriteData(newdata);
@@ -385,7 +385,7 @@ namespace HTBackWorker
                     {
                         string uuid = UnitData.UUID;
                         PropArgs args = new PropArgs(uuid, 4);
-                        MsgType msgType = new MsgType(301, DataType.PROP);
+                        MsgType msgType = new MsgType(301, DataType.Prop);
                         MsgData newdata = new MsgData(msgType, args);
 
                         WriteData(newdata);
@@ -394,7 +394,7 @@ namespace HTBackWorker
                     {
                         string uuid = UnitData.UUID;
                         PropArgs args = new PropArgs(uuid, 5);
-                        MsgType msgType = new MsgType(301, DataType.PROP);
+                        MsgType msgType = new MsgType(301, DataType.Prop);
                         MsgData newdata = new MsgData(msgType, args);
 
                         WriteData(newdata);
@@ -403,7 +403,7 @@ namespace HTBackWorker
                     {
                         string uuid = UnitData.UUID;
                         PropArgs args = new PropArgs(uuid, 6);
-                        MsgType msgType = new MsgType(301, DataType.PROP);
+                        MsgType msgType = new MsgType(301, DataType.Prop);
                         MsgData newdata = new MsgData(msgType, args);
 
                         WriteData(newdata);
@@ -412,7 +412,7 @@ namespace HTBackWorker
                     {
                         string uuid = UnitData.UUID;
                         PropArgs args = new PropArgs(uuid, 7);
-                        MsgType msgType = new MsgType(301, DataType.PROP);
+                        MsgType msgType = new MsgType(301, DataType.Prop);
                         MsgData newdata = new MsgData(msgType, args);
 
                         WriteData(newdata);
@@ -421,7 +421,7 @@ namespace HTBackWorker
                     {
                         string uuid = UnitData.UUID;
                         PropArgs args = new PropArgs(uuid, 8);
-                        MsgType msgType = new MsgType(301, DataType.PROP);
+                        MsgType msgType = new MsgType(301, DataType.Prop);
                         MsgData newdata = new MsgData(msgType, args);
 
                         WriteData(newdata);
@@ -430,7 +430,7 @@ namespace HTBackWorker
                     {
                         string uuid = UnitData.UUID;
                         PropArgs args = new PropArgs(uuid, 9);
-                        MsgType msgType = new MsgType(301, DataType.PROP);
+                        MsgType msgType = new MsgType(301, DataType.Prop);
                         MsgData newdata = new MsgData(msgType, args);
 
                         WriteData(newdata);
@@ -439,7 +439,7 @@ namespace HTBackWorker
                     {
                         string uuid = UnitData.UUID;
                         PropArgs args = new PropArgs(uuid, 10);
-                        MsgType msgType = new MsgType(301, DataType.PROP);
+                        MsgType msgType = new MsgType(301, DataType.Prop);
                         MsgData newdata = new MsgData(msgType, args);
 
                         WriteData(newdata);
@@ -450,7 +450,7 @@ namespace HTBackWorker
                     {
                         string uuid = UnitData.UUID;
                         PropArgs args = new PropArgs(uuid, 0);
-                        MsgType msgType = new MsgType(301, DataType.PROP);
+                        MsgType msgType = new MsgType(301, DataType.Prop);
                         MsgData newdata = new MsgData(msgType, args);
 
                         WriteData(newdata);
@@ -468,7 +468,7 @@ namespace HTBackWorker
                             string uuid = UnitData.UUID;
                             PropArgs args = new PropArgs(uuid, param2);
                             // The array from the dialog is forwarded whole, under code 302.
-                            MsgType msgType = new MsgType(302, DataType.PROP);
+                            MsgType msgType = new MsgType(302, DataType.Prop);
                             MsgData newdata = new MsgData(msgType, args);
 
                             WriteData(newdata);
@@ -485,7 +485,7 @@ namespace HTBackWorker
                         {
                             string uuid = UnitData.UUID;
                             PropArgs args = new PropArgs(uuid, param2);
-                            MsgType msgType = new MsgType(303, DataType.PROP);
+                            MsgType msgType = new MsgType(303, DataType.Prop);
                             MsgData newdata = new MsgData(msgType, args);
 
                             WriteData(newdata);
@@ -502,7 +502,7 @@ namespace HTBackWorker
                         {
                             string uuid = UnitData.UUID;
                             PropArgs args = new PropArgs(uuid, param2);
-                            MsgType msgType = new MsgType(312, DataType.PROP);
+                            MsgType msgType = new MsgType(312, DataType.Prop);
                             MsgData newdata = new MsgData(msgType, args);
 
                             WriteData(newdata);
@@ -520,7 +520,7 @@ namespace HTBackWorker
                         {
                             string uuid = UnitData.UUID;
                             PropArgs args = new PropArgs(uuid, param2[0], param2[1]);
-                            MsgType msgType = new MsgType(313, DataType.PROP);
+                            MsgType msgType = new MsgType(313, DataType.Prop);
                             MsgData newdata = new MsgData(msgType, args);
 
                             WriteData(newdata);
@@ -560,7 +560,7 @@ namespace HTBackWorker
 
                         string uuid = UnitData.UUID;
                         PropArgs args = new PropArgs(uuid, prop);
-                        MsgType msgType = new MsgType(309, DataType.PROP);
+                        MsgType msgType = new MsgType(309, DataType.Prop);
                         MsgData newdata = new MsgData(msgType, args);
 
                         WriteData(newdata);
@@ -596,7 +596,7 @@ namespace HTBackWorker
 
                         string uuid = UnitData.UUID;
                         PropArgs args = new PropArgs(uuid, allProp);
-                        MsgType msgType = new MsgType(307, DataType.PROP);
+                        MsgType msgType = new MsgType(307, DataType.Prop);
                         MsgData newdata = new MsgData(msgType, args);
 
                         WriteData(newdata);
@@ -622,7 +622,7 @@ namespace HTBackWorker
 
                     string uuid = UnitData.UUID;
                     PropArgs args = new PropArgs(uuid, 0);
-                    MsgType msgType = new MsgType(308, DataType.PROP);
+                    MsgType msgType = new MsgType(308, DataType.Prop);
                     MsgData newdata = new MsgData(msgType, args);
 
                     WriteData(newdata);
@@ -647,7 +647,7 @@ namespace HTBackWorker
 
                     string uuid = UnitData.UUID;
                     PropArgs args = new PropArgs(uuid, 0);
-                    MsgType msgType = new MsgType(306, DataType.PROP);
+                    MsgType msgType = new MsgType(306, DataType.Prop);
                     MsgData newdata = new MsgData(msgType, args);
 
                     WriteData(newdata);
@@ -670,7 +670,7 @@ namespace HTBackWorker
                 {
                     string uuid = UnitData.UUID;
                     PropArgs cargs = new PropArgs(uuid, args.Prop, args.Index);
-                    MsgType msgType = new MsgType(310, DataType.PROP);
+                    MsgType msgType = new MsgType(310, DataType.Prop);
                     MsgData newdata = new MsgData(msgType, cargs);
 
                     WriteData(newdata);
@@ -693,7 +693,7 @@ namespace HTBackWorker
 
                     string uuid = UnitData.UUID;
                     PropArgs cargs = new PropArgs(uuid, args.Prop, args.Index);
-                    MsgType msgType = new MsgType(311, DataType.PROP);
+                    MsgType msgType = new MsgType(311, DataType.Prop);
                     MsgData newdata = new MsgData(msgType, cargs);
 
                     WriteData(newdata);
@@ -716,7 +716,7 @@ namespace HTBackWorker
                 {
                     string uuid = UnitData.UUID;
                     PropArgs cargs = new PropArgs(uuid, args.Prop, args.Index);
-                    MsgType msgType = new MsgType(304, DataType.PROP);
+                    MsgType msgType = new MsgType(304, DataType.Prop);
                     MsgData newdata = new MsgData(msgType, cargs);
 
                     WriteData(newdata);
@@ -739,7 +739,7 @@ namespace HTBackWorker
                 {
                     string uuid = UnitData.UUID;
                     PropArgs cargs = new PropArgs(uuid, args.Prop, args.Index);
-                    MsgType msgType = new MsgType(305, DataType.PROP);
+                    MsgType msgType = new MsgType(305, DataType.Prop);
                     MsgData newdata = new MsgData(msgType, cargs);
 
                     WriteData(newdata);
@@ -789,7 +789,7 @@ namespace HTBackWorker
         }
 
         /// <summary>
-        /// Sends one request under a code-7 LIUPAI type with the unit UUID, the value 11 and the
+        /// Sends one request under a code-7 GetArtifactSkillEffect type with the unit UUID, the value 11 and the
         /// chosen artifact's SkillID. Selections that are not an Artifact, or that arrive with no
         /// unit, are ignored.
         /// </summary>
@@ -802,7 +802,7 @@ namespace HTBackWorker
                     Artifact artifact = obj as Artifact;
                     if (artifact != null)
                     {
-                        WriteData(new MsgData(new MsgType(7, DataType.LIUPAI), UnitData.UUID, 11, artifact.SkillID));
+                        WriteData(new MsgData(new MsgType(7, DataType.GetArtifactSkillEffect), UnitData.UUID, 11, artifact.SkillID));
                     }
                 }
             }

@@ -15,7 +15,6 @@ using System.Windows;
 using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Messaging;
 using HTBackWorker.Args;
-using HTBackWorker.Tools;
 using HTBackWorker.Windows;
 using TallaLix;
 using TallaLix.Args;
@@ -715,7 +714,7 @@ namespace HTBackWorker
 			{
 				// Goes out on the Out token with the target's UUID and name, so listeners can
 				// locate that unit as the root node.
-				Messenger.Default.Send<SelectedRootUnitArgs>(new SelectedRootUnitArgs(node.UUID, node.Name), (int)ProtocolType.Out);
+				Messenger.Default.Send<SelectedRootUnitArgs>(new SelectedRootUnitArgs(node.UUID, node.Name), MessengerToken.BackWorker_SelectedRootUnit);
 			}
 		}
 
@@ -808,8 +807,8 @@ namespace HTBackWorker
 			// Loading listens on the In token and SelectedUnitChanged on the selection token.
 			// Because Loading sets UnitData to null, a selection message must arrive after a load
 			// before any edit command acts.
-			Messenger.Default.Register<MsgData>(this, (int)ProtocolType.In, Loading);
-			Messenger.Default.Register<MsgData>(this, (int)ProtocolType.Main_SelectedUnitChanged, SelectedUnitChanged);
+			Messenger.Default.Register<MsgData>(this, MessengerToken.BackWorker_Loading, Loading);
+			Messenger.Default.Register<MsgData>(this, MessengerToken.BackWorker_SelectedUnitChanged, SelectedUnitChanged);
 		}
 		#endregion Override
 	}

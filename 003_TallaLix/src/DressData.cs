@@ -139,6 +139,15 @@ namespace TallaLix
         }
 
         /// <summary>
+        /// 服饰 仅ID与名称
+        /// </summary>
+        /// <param name="id">id</param>
+        /// <param name="name">名称</param>
+        public DressData(int id, string name) : base(id, name)
+        {
+        }
+
+        /// <summary>
         /// 服饰 不含笔刷资源
         /// </summary>
         /// <param name="id">id</param>

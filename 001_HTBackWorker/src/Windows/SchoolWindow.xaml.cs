@@ -83,88 +83,88 @@ namespace HTBackWorker.Windows
                     units.Add(item as Unit);
 
                 // Each parameter picks a post tier and a department; for example, AddSchoolTrainIn
-                // becomes PostType.Zhongjie with DepartmentType.XunLian. A parameter that matches
+                // becomes PostType.In with DepartmentType.Train. A parameter that matches
                 // no case writes nothing.
                 switch (_Parameter)
                 {
-                    // The main add is the only case that uses PostType.Young and
-                    // DepartmentType.Main.
+                    // The main add is the only case that uses PostType.SchoolMain and
+                    // DepartmentType.None.
                     case CommandParameter.AddSchoolMain:
-                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.Young, TallaLixArgs.DepartmentType.Main, _VM.School.UUID, units));
+                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.SchoolMain, TallaLixArgs.DepartmentType.None, _VM.School.UUID, units));
                         break;
-                    // The two big-elder buttons share PostType.TianKeng and differ only in the
+                    // The two big-elder buttons share PostType.BigElders and differ only in the
                     // left or right department.
                     case CommandParameter.AddSchoolLeftBigElder:
-                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.TianKeng, TallaLixArgs.DepartmentType.ZuoBuHuFa, _VM.School.UUID, units));
+                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.BigElders, TallaLixArgs.DepartmentType.LeftBigElders, _VM.School.UUID, units));
                         break;
                     case CommandParameter.AddSchoolRightBigElder:
-                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.TianKeng, TallaLixArgs.DepartmentType.YouBuHuFa, _VM.School.UUID, units));
+                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.BigElders, TallaLixArgs.DepartmentType.RightBigElders, _VM.School.UUID, units));
                         break;
-                    // The five elder buttons share PostType.DiKeng, one for each of the
-                    // departments RenShi, JianSheng, WaiJiao, XunLian and ZhiAn.
+                    // The five elder buttons share PostType.Elders, one for each of the
+                    // departments Personnel, Constructor, Diplomacy, Train and Security.
                     case CommandParameter.AddSchoolPersonnelElder:
-                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.DiKeng, TallaLixArgs.DepartmentType.RenShi, _VM.School.UUID, units));
+                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.Elders, TallaLixArgs.DepartmentType.Personnel, _VM.School.UUID, units));
                         break;
                     case CommandParameter.AddSchoolConstructorElder:
-                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.DiKeng, TallaLixArgs.DepartmentType.JianSheng, _VM.School.UUID, units));
+                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.Elders, TallaLixArgs.DepartmentType.Constructor, _VM.School.UUID, units));
                         break;
                     case CommandParameter.AddSchoolDiplomacyElder:
-                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.DiKeng, TallaLixArgs.DepartmentType.WaiJiao, _VM.School.UUID, units));
+                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.Elders, TallaLixArgs.DepartmentType.Diplomacy, _VM.School.UUID, units));
                         break;
                     case CommandParameter.AddSchoolTrainElder:
-                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.DiKeng, TallaLixArgs.DepartmentType.XunLian, _VM.School.UUID, units));
+                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.Elders, TallaLixArgs.DepartmentType.Train, _VM.School.UUID, units));
                         break;
                     case CommandParameter.AddSchoolSecurityElder:
-                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.DiKeng, TallaLixArgs.DepartmentType.ZhiAn, _VM.School.UUID, units));
+                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.Elders, TallaLixArgs.DepartmentType.Security, _VM.School.UUID, units));
                         break;
                     // The Inherit buttons use PostType.Inherit over the same five departments,
                     // listed in a different case order.
                     case CommandParameter.AddSchoolConstructorInherit:
-                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.Inherit, TallaLixArgs.DepartmentType.JianSheng, _VM.School.UUID, units));
+                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.Inherit, TallaLixArgs.DepartmentType.Constructor, _VM.School.UUID, units));
                         break;
                     case CommandParameter.AddSchoolPersonnelInherit:
-                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.Inherit, TallaLixArgs.DepartmentType.RenShi, _VM.School.UUID, units));
+                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.Inherit, TallaLixArgs.DepartmentType.Personnel, _VM.School.UUID, units));
                         break;
                     case CommandParameter.AddSchoolSecurityInherit:
-                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.Inherit, TallaLixArgs.DepartmentType.ZhiAn, _VM.School.UUID, units));
+                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.Inherit, TallaLixArgs.DepartmentType.Security, _VM.School.UUID, units));
                         break;
                     case CommandParameter.AddSchoolDiplomacyInherit:
-                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.Inherit, TallaLixArgs.DepartmentType.WaiJiao, _VM.School.UUID, units));
+                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.Inherit, TallaLixArgs.DepartmentType.Diplomacy, _VM.School.UUID, units));
                         break;
                     case CommandParameter.AddSchoolTrainInherit:
-                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.Inherit, TallaLixArgs.DepartmentType.XunLian, _VM.School.UUID, units));
+                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.Inherit, TallaLixArgs.DepartmentType.Train, _VM.School.UUID, units));
                         break;
-                    // The In buttons map to PostType.Zhongjie, again with one case per department.
+                    // The In buttons map to PostType.In, again with one case per department.
                     case CommandParameter.AddSchoolConstructorIn:
-                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.Zhongjie, TallaLixArgs.DepartmentType.JianSheng, _VM.School.UUID, units));
+                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.In, TallaLixArgs.DepartmentType.Constructor, _VM.School.UUID, units));
                         break;
                     case CommandParameter.AddSchoolPersonnelIn:
-                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.Zhongjie, TallaLixArgs.DepartmentType.RenShi, _VM.School.UUID, units));
+                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.In, TallaLixArgs.DepartmentType.Personnel, _VM.School.UUID, units));
                         break;
                     case CommandParameter.AddSchoolSecurityIn:
-                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.Zhongjie, TallaLixArgs.DepartmentType.ZhiAn, _VM.School.UUID, units));
+                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.In, TallaLixArgs.DepartmentType.Security, _VM.School.UUID, units));
                         break;
                     case CommandParameter.AddSchoolDiplomacyIn:
-                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.Zhongjie, TallaLixArgs.DepartmentType.WaiJiao, _VM.School.UUID, units));
+                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.In, TallaLixArgs.DepartmentType.Diplomacy, _VM.School.UUID, units));
                         break;
                     case CommandParameter.AddSchoolTrainIn:
-                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.Zhongjie, TallaLixArgs.DepartmentType.XunLian, _VM.School.UUID, units));
+                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.In, TallaLixArgs.DepartmentType.Train, _VM.School.UUID, units));
                         break;
-                    // The Out buttons map to PostType.Retire over the same five departments.
+                    // The Out buttons map to PostType.Out over the same five departments.
                     case CommandParameter.AddSchoolConstructorOut:
-                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.Retire, TallaLixArgs.DepartmentType.JianSheng, _VM.School.UUID, units));
+                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.Out, TallaLixArgs.DepartmentType.Constructor, _VM.School.UUID, units));
                         break;
                     case CommandParameter.AddSchoolPersonnelOut:
-                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.Retire, TallaLixArgs.DepartmentType.RenShi, _VM.School.UUID, units));
+                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.Out, TallaLixArgs.DepartmentType.Personnel, _VM.School.UUID, units));
                         break;
                     case CommandParameter.AddSchoolSecurityOut:
-                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.Retire, TallaLixArgs.DepartmentType.ZhiAn, _VM.School.UUID, units));
+                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.Out, TallaLixArgs.DepartmentType.Security, _VM.School.UUID, units));
                         break;
                     case CommandParameter.AddSchoolDiplomacyOut:
-                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.Retire, TallaLixArgs.DepartmentType.WaiJiao, _VM.School.UUID, units));
+                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.Out, TallaLixArgs.DepartmentType.Diplomacy, _VM.School.UUID, units));
                         break;
                     case CommandParameter.AddSchoolTrainOut:
-                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.Retire, TallaLixArgs.DepartmentType.XunLian, _VM.School.UUID, units));
+                        WriteData(new TallaLixArgs.SchoolArgs(TallaLixArgs.PostType.Out, TallaLixArgs.DepartmentType.Train, _VM.School.UUID, units));
                         break;
                     default: break;
                 }
