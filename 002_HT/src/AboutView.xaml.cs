@@ -1,4 +1,5 @@
 using GalaSoft.MvvmLight.Messaging;
+using HTBackWorker;
 using TallaLix;
 using System.Windows.Controls;
 
@@ -10,7 +11,7 @@ namespace HT
         {
             InitializeComponent();
             // The update log arrives only through this messenger token.
-            Messenger.Default.Register<VersionData>(this, MessageToken.UpdateLog, VersionMsg);
+            Messenger.Default.Register<VersionData>(this, MessengerToken.BackWorker_VerMsg, VersionMsg);
         }
 
         private void VersionMsg(VersionData data)

@@ -1,4 +1,5 @@
 using GalaSoft.MvvmLight.Messaging;
+using HTBackWorker;
 using HTBackWorker.Args;
 using TallaLix;
 using System.Windows.Controls;
@@ -13,7 +14,7 @@ namespace HT
         public ListBoxView()
         {
             InitializeComponent();
-            Messenger.Default.Register<SelectedRootUnitArgs>(this, MessageToken.SelectedRootUnit, SelectedRootUnit);
+            Messenger.Default.Register<SelectedRootUnitArgs>(this, MessengerToken.BackWorker_SelectedRootUnit, SelectedRootUnit);
         }
 
         private void SelectedRootUnit(SelectedRootUnitArgs data)

@@ -1,4 +1,5 @@
 using GalaSoft.MvvmLight.Messaging;
+using HTBackWorker;
 using HTBackWorker.VMLocator;
 using TallaLix;
 using System;
@@ -18,7 +19,7 @@ namespace HT
             this.DataContext = _VM.SchoolVM;
 
             // Selects the sect member whose UUID is sent with this token.
-            Messenger.Default.Register<string>(this, MessageToken.SelectedSchoolUnit, SelectedSchoolUnit);
+            Messenger.Default.Register<string>(this, MessengerToken.BackWorker_SelectedSchoolUnit, SelectedSchoolUnit);
         }
 
         private void SelectedSchoolUnit(string unitID)
