@@ -36,8 +36,10 @@ namespace Panuon.UI.Silver
 
         private static void OnTextChanged(object sender, TextChangedEventArgs e)
         {
+            // Only typed text counts: a text box without keyboard focus changes because an item was
+            // selected.
             var textBox = e.OriginalSource as TextBox;
-            if (textBox != null)
+            if (textBox != null && textBox.IsKeyboardFocused)
             {
                 ((ComboBox)sender).RaiseEvent(new SearchTextChangedEventArgs(SearchTextChangedEvent, sender, textBox.Text));
             }
