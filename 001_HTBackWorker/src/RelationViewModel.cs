@@ -1,6 +1,6 @@
 /*
  * Edits the relations of one selected unit by turning UI commands into relation messages that are
- * passed to WriteData. Loading is triggered by a message on the In token: it refills the unit and
+ * passed to WriteData. Loading is triggered by a message on the loading token: it refills the unit and
  * grade lists and clears the selection, and SelectedUnitChanged then supplies UnitData. Every edit
  * command does nothing until both UnitData and AllUnitData are set. Add and change commands open a
  * RelationWindow over this view model, turn the units picked there into Relation entries, and send
@@ -712,7 +712,7 @@ namespace HTBackWorker
 			// silently.
 			if (obj is Relation node && !string.IsNullOrEmpty(node.UUID))
 			{
-				// Goes out on the Out token with the target's UUID and name, so listeners can
+				// Goes out on the selected-root-unit token with the target's UUID and name, so listeners can
 				// locate that unit as the root node.
 				Messenger.Default.Send<SelectedRootUnitArgs>(new SelectedRootUnitArgs(node.UUID, node.Name), MessengerToken.BackWorker_SelectedRootUnit);
 			}
@@ -804,7 +804,7 @@ namespace HTBackWorker
 		/// </summary>
 		protected override void RegMessenger()
 		{
-			// Loading listens on the In token and SelectedUnitChanged on the selection token.
+			// Loading listens on the loading token and SelectedUnitChanged on the selection token.
 			// Because Loading sets UnitData to null, a selection message must arrive after a load
 			// before any edit command acts.
 			Messenger.Default.Register<MsgData>(this, MessengerToken.BackWorker_Loading, Loading);
