@@ -844,5 +844,14 @@ namespace HTBackWorker
             }
             return null;
         }
+
+        /// <summary>
+        /// The entry of the list with current's ID, which takes current's place in its slot so that
+        /// a combo box over the list shows it; current itself when it is null or not in the list.
+        /// </summary>
+        internal static T Match<T>(IEnumerable<T> list, T current) where T : Data
+        {
+            return current == null || list == null ? current : list.FirstOrDefault(x => x.ID == current.ID) ?? current;
+        }
     }
 }

@@ -168,6 +168,8 @@ namespace HTBackWorker
             AllFaceLeft = Global.GetAllDress("zuolian", Sex);
             AllFaceRight = Global.GetAllDress("youlian", Sex);
             AllForeHead = Global.GetAllDress("meixin", Sex);
+            // The boxes lost their entries with the old lists; each finds the unit's dress again.
+            this.RaisePropertyChanged("UnitData");
         }
 
         private void InitBattleDress()
@@ -177,6 +179,7 @@ namespace HTBackWorker
             AllBattleHat = Global.GetAllDress("maozi", BattleSex);
             AllBattleHair = Global.GetAllDress("toufa", BattleSex);
             AllBattleHead = Global.GetAllDress("tou", BattleSex);
+            this.RaisePropertyChanged("UnitData");
         }
 
         private void SaveData()

@@ -650,6 +650,26 @@ namespace HTBackWorker
                 {
                     if (data.GameDataArgs != null)
                     {
+                        UnitData unit = data.GameDataArgs.UnitData;
+                        if (unit != null)
+                        {
+                            // Before the unit is shown, the entries of the lists with its IDs take the
+                            // place of its own copies, so that each box shows the current entry and
+                            // a choice puts the chosen entry into the slot.
+                            unit.InTrait = Global.Match(AllInTrait, unit.InTrait);
+                            unit.OutTrait1 = Global.Match(AllOutTrait, unit.OutTrait1);
+                            unit.OutTrait2 = Global.Match(AllOutTrait, unit.OutTrait2);
+                            unit.Hobby1 = Global.Match(AllHobby, unit.Hobby1);
+                            unit.Hobby2 = Global.Match(AllHobby, unit.Hobby2);
+                            unit.Hobby3 = Global.Match(AllHobby, unit.Hobby3);
+                            unit.SexType = Global.Match(AllSexType, unit.SexType);
+                            unit.TaoistSeed = Global.Match(AllTaoistSeed, unit.TaoistSeed);
+                            unit.HeartLevel = Global.Match(AllHeartLevel, unit.HeartLevel);
+                            unit.Appellation = Global.Match(AllAppellation, unit.Appellation);
+                            unit.Grade = Global.Match(AllGrade, unit.Grade);
+                            unit.Elder = Global.Match(AllElder, unit.Elder);
+                            unit.SkillGroup = Global.Match(AllSkillGroup, unit.SkillGroup);
+                        }
                         UnitData = data.GameDataArgs.UnitData;
                     }
                 }

@@ -143,6 +143,18 @@ namespace HTBackWorker
             {
                 if (data != null && data.GameDataArgs != null)
                 {
+                    SchoolData school = data.GameDataArgs.SchoolData;
+                    if (school != null)
+                    {
+                        // Before the sect is shown, the list entries with its IDs take the place of its
+                        // own copies.
+                        school.Stand = Global.Match(AllSchoolStand, school.Stand);
+                        school.SchoolSloganItem1Type1 = Global.Match(AllSchoolSloganItem1, school.SchoolSloganItem1Type1);
+                        school.SchoolSloganItem1Type2 = Global.Match(AllSchoolSloganItem2, school.SchoolSloganItem1Type2);
+                        school.SchoolSloganItem2Type1 = Global.Match(AllSchoolSloganItem1, school.SchoolSloganItem2Type1);
+                        school.SchoolSloganItem2Type2 = Global.Match(AllSchoolSloganItem2, school.SchoolSloganItem2Type2);
+                        school.SchoolFate = Global.Match(AllSchoolLuck, school.SchoolFate);
+                    }
                     School = data.GameDataArgs.SchoolData;
                 }
             }

@@ -6,8 +6,6 @@ namespace HTBackWorker.Windows
 {
     using TallaLix;
     using Panuon.UI.Silver;
-    using System.Collections.ObjectModel;
-    using System.Linq;
     using System.Windows;
 
     /// <summary>
@@ -22,22 +20,17 @@ namespace HTBackWorker.Windows
             // The unit's slots hold their own copies; the entries of the lists with the same IDs
             // take their place, so that each combo box shows the current field.
             UnitData unit = vm.UnitData;
-            unit.MainType1 = Match(vm.AllMainType1, unit.MainType1);
-            unit.MainType2 = Match(vm.AllMainType2, unit.MainType2);
-            unit.MainType3 = Match(vm.AllMainType3, unit.MainType3);
-            unit.ViceType1A = Match(vm.AllViceType1A, unit.ViceType1A);
-            unit.ViceType1B = Match(vm.AllViceType1B, unit.ViceType1B);
-            unit.ViceType2A = Match(vm.AllViceType2A, unit.ViceType2A);
-            unit.ViceType2B = Match(vm.AllViceType2B, unit.ViceType2B);
-            unit.ViceType3A = Match(vm.AllViceType3A, unit.ViceType3A);
-            unit.ViceType3B = Match(vm.AllViceType3B, unit.ViceType3B);
+            unit.MainType1 = Global.Match(vm.AllMainType1, unit.MainType1);
+            unit.MainType2 = Global.Match(vm.AllMainType2, unit.MainType2);
+            unit.MainType3 = Global.Match(vm.AllMainType3, unit.MainType3);
+            unit.ViceType1A = Global.Match(vm.AllViceType1A, unit.ViceType1A);
+            unit.ViceType1B = Global.Match(vm.AllViceType1B, unit.ViceType1B);
+            unit.ViceType2A = Global.Match(vm.AllViceType2A, unit.ViceType2A);
+            unit.ViceType2B = Global.Match(vm.AllViceType2B, unit.ViceType2B);
+            unit.ViceType3A = Global.Match(vm.AllViceType3A, unit.ViceType3A);
+            unit.ViceType3B = Global.Match(vm.AllViceType3B, unit.ViceType3B);
 
             this.DataContext = vm;
-        }
-
-        private static Field Match(ObservableCollection<Field> fields, Field current)
-        {
-            return current == null || fields == null ? current : fields.FirstOrDefault(x => x.ID == current.ID) ?? current;
         }
 
         /// <summary>
