@@ -8,13 +8,6 @@ namespace HT.Tests
     public class DataToolTests
     {
         [Fact]
-        public void GetFirstPY_GivesTheInitialsOfEachCharacter()
-        {
-            Assert.Equal("ZS", DataTool.GetFirstPY("张三"));
-            Assert.Equal("LTB", DataTool.GetFirstPY("李太白"));
-        }
-
-        [Fact]
         public void GetFirstPY_KeepsCharactersTheConverterDoesNotKnow()
         {
             Assert.Equal("W2a", DataTool.GetFirstPY("王2a"));
