@@ -389,6 +389,19 @@ namespace HTBackWorker
         {
             return new ObservableCollection<Grade>(AllGradeLevel);
         }
+        /// <summary>
+        /// For the grade filters: a fixed entry labelled 全部 ("all") always comes first, and the
+        /// stored levels follow in their original order.
+        /// </summary>
+        internal static ObservableCollection<Grade> GetAllGradeLevel(bool isAddAllGrade)
+        {
+            ObservableCollection<Grade> levels = GetAllGradeLevel();
+            if (isAddAllGrade)
+            {
+                levels.Insert(0, new Grade(0, "全部", 0));
+            }
+            return levels;
+        }
         internal static ObservableCollection<Grade> GetAllGrade()
         {
             return new ObservableCollection<Grade>(AllGrade);

@@ -311,7 +311,7 @@ namespace HTBackWorker
 		/// </summary>
 		private ObservableCollection<Grade> _AllGradeLevel;
 		/// <summary>
-		/// Rebuilt on every load by InitAllGradeLevel, with a catch-all entry always placed first.
+		/// Rebuilt on every load, with a catch-all entry always placed first.
 		/// </summary>
 		public ObservableCollection<Grade> AllGradeLevel
 		{
@@ -377,7 +377,7 @@ namespace HTBackWorker
 					UnitData = null;
 
 					AllUnitData = Global.GetAllUnit();
-					InitAllGradeLevel(Global.GetAllGradeLevel());	// 初始化等级。
+					AllGradeLevel = Global.GetAllGradeLevel(true);	// 初始化等级。
 				}
 			}
 			catch (Exception ex)
@@ -738,24 +738,6 @@ namespace HTBackWorker
 			}
 		}
 
-
-		/// <summary>
-		/// 初始化所有等级。
-		/// </summary>
-		/// <param name="levels"></param>
-		private void InitAllGradeLevel(ObservableCollection<Grade> levels)
-		{
-			// A new collection is assigned instead of clearing the old one, so the property setter
-			// runs once for the rebuilt list.
-			AllGradeLevel = new ObservableCollection<Grade>();
-			// A fixed entry labelled 全部 ("all") always comes first, and the supplied levels follow
-			// in their original order.
-			AllGradeLevel.Add(new Grade(0, "全部", 0));
-			foreach (Grade n in levels)
-			{
-				AllGradeLevel.Add(n);
-			}
-		}
 
 		private static ObservableCollection<Relation> IListToRelations(IList selectedItems, float intim)
 		{

@@ -111,12 +111,7 @@ namespace HTBackWorker
                 {
                     School = null;
                     AllUnitData = Global.GetAllUnit();
-                    AllGradeLevel = new ObservableCollection<Grade>();
-                    AllGradeLevel.Add(new Grade(0, "全部", 0));
-                    foreach (Grade grade in Global.GetAllGradeLevel())
-                    {
-                        AllGradeLevel.Add(grade);
-                    }
+                    AllGradeLevel = Global.GetAllGradeLevel(true);
                     AllSchoolStand = Global.GetAllSchoolStand();
                     AllSchoolSloganItem1 = Global.GetAllSchoolSloganItem(1);
                     AllSchoolSloganItem2 = Global.GetAllSchoolSloganItem(2);
