@@ -32,8 +32,8 @@ namespace HTBackWorker
         /// </summary>
         private UnitData _UnitData = null;
         /// <summary>
-        /// The active type filter for Search. A Type of -1 means all types. Search reads
-        /// PropType.Type whenever the search text is not empty.
+        /// The active type filter for Search. Null, before a type is chosen, or a Type of -1 means
+        /// all types. Search reads PropType.Type whenever the search text is not empty.
         /// </summary>
         private PropType _PropType = null;
         /// <summary>
@@ -759,11 +759,10 @@ namespace HTBackWorker
         {
             if (AllProp != null)
             {
-                // An item matches in either of two ways. Its Name contains the text and it passes
-                // the type filter, or its SearchTxt contains the upper-cased text. Only the Name
-                // match is limited by PropType. For example, with a type filter of 3 and a search
-                // for "ab", an item of another type whose SearchTxt contains "AB" is still listed.
-                AllProp = !string.IsNullOrEmpty(value) ? new ObservableCollection<Prop>(Global.GetAllProp().Where(x => (x.Name.Contains(value) && (PropType.Type == -1 || x.PropType.Type == PropType.Type)) || x.SearchTxt.Contains(value.ToUpper()))) : Global.GetAllProp();
+                // An item matches when its Name contains the text or its SearchTxt contains the
+                // upper-cased text, and it passes the type filter. For example, with a type filter
+                // of 3 and a search for "ab", only type 3 items whose SearchTxt contains "AB" are listed.
+                AllProp = !string.IsNullOrEmpty(value) ? new ObservableCollection<Prop>(Global.GetAllProp().Where(x => (x.Name.Contains(value) || x.SearchTxt.Contains(value.ToUpper())) && (PropType == null || PropType.Type == -1 || x.PropType.Type == PropType.Type))) : Global.GetAllProp();
             }
 
         }

@@ -31,8 +31,8 @@ namespace HT
                 this.Dispatcher.BeginInvoke(DispatcherPriority.Background, new Action(() =>
                 {
                     int index = 0;
-                    School r = null;
-                    foreach (School i in this.dgRole.ItemsSource)
+                    Unit r = null;
+                    foreach (Unit i in this.dgRole.ItemsSource)
                     {
                         if (i.UUID == unitID)
                         {
@@ -46,9 +46,12 @@ namespace HT
 
                         index++;
                     }
-                    // With no matching UUID, index equals the row count and r stays null.
-                    this.dgRole.SelectedIndex = index;
-                    this.dgRole.ScrollIntoView(r);
+                    // With no matching UUID r stays null and the selection is left as it is.
+                    if (r != null)
+                    {
+                        this.dgRole.SelectedIndex = index;
+                        this.dgRole.ScrollIntoView(r);
+                    }
                 }));
             }
         }

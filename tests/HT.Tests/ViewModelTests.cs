@@ -164,7 +164,7 @@ namespace HT.Tests
         }
 
         [Fact]
-        public void Items_ACountIsSentOnlyWhenPositive()
+        public void Items_ACountIsSentOnlyWhenPositiveAndSearchNeedsNoChosenType()
         {
             editor.Select(editor.UnitNamed("张三"));
             Prop prop = editor.Prop.UnitData.Prop[0];
@@ -176,6 +176,9 @@ namespace HT.Tests
             prop.Num = 0;
             editor.Run(() => editor.Prop.ChangedDataCommand.Execute(prop));
             Assert.Single(editor.Received(309));
+
+            editor.Prop.SearchCommand.Execute("剑");
+            Assert.Equal(new[] { "太极剑谱", "青锋剑" }, editor.Prop.AllProp.Select(p => p.Name));
         }
 
         [Fact]
