@@ -581,13 +581,13 @@ namespace HTBackWorker
 
                 if (clientMemory != null && clientMemory.State && !isInitData)
                 {
-                    WriteData(new MsgData(new MsgType(MessengerToken.BackWorker_Loading, DataType.InitData)));
+                    WriteData(new MsgData(new MsgType(MsgToken.MSG_INIT_CONFDATA, DataType.InitData)));
                 }
                 else
                 {
                     // Also reached when the client's State is false; then the write may fail and
                     // be reported through WriteData's catch.
-                    WriteData(new MsgData(new MsgType(2, DataType.GetAllUnitAndSchool)));
+                    WriteData(new MsgData(new MsgType(MsgToken.MSG_GET_ALLUNITANDSCHOOL, DataType.GetAllUnitAndSchool)));
                 }
             }
             catch (Exception e)
@@ -634,12 +634,12 @@ namespace HTBackWorker
 
                 if (u != null)
                 {
-                    WriteData(new MsgData(new MsgType(3, DataType.GetUnit), u.UUID));
+                    WriteData(new MsgData(new MsgType(MsgToken.MSG_GET_UNIT, DataType.GetUnit), u.UUID));
                 }
                 School s = obj as School;
                 if (s != null)
                 {
-                    WriteData(new MsgData(new MsgType(4, DataType.GetSchool), s.UUID));
+                    WriteData(new MsgData(new MsgType(MsgToken.MSG_GET_SCHOOL, DataType.GetSchool), s.UUID));
                 }
             }
             catch (Exception e)
@@ -699,7 +699,7 @@ namespace HTBackWorker
                 if (dataWindow.ShowDialog(DialogService._window) is CacheData t)
                 {
                     SelectedCacheData = t;
-                    WriteData(new MsgData(new MsgType(8, DataType.GetCacheUnit), new TransferUnitArgs(t.Folder)));
+                    WriteData(new MsgData(new MsgType(MsgToken.MSG_GET_CACHEUNIT, DataType.GetCacheUnit), new TransferUnitArgs(t.Folder)));
 
                 }
                 else
@@ -757,7 +757,7 @@ namespace HTBackWorker
             {
                 if (SelectedCacheData != null && TransferData != null && SelectedCacheUnitList != null && SelectedCacheUnitList.Count > 0)
                 {
-                    WriteData(new MsgData(new MsgType(700, DataType.Transfer), new TransferUnitArgs(SelectedCacheData.Folder, TransferData, SelectedCacheUnitList)));
+                    WriteData(new MsgData(new MsgType(MsgToken.MSG_TRANSFER_START, DataType.Transfer), new TransferUnitArgs(SelectedCacheData.Folder, TransferData, SelectedCacheUnitList)));
                 }
             }
             catch (Exception e)
@@ -954,7 +954,7 @@ namespace HTBackWorker
             if (!isInitData)
             {
                 isInitData = true;
-                WriteData(new MsgData(new MsgType(2, DataType.GetAllUnitAndSchool)));
+                WriteData(new MsgData(new MsgType(MsgToken.MSG_GET_ALLUNITANDSCHOOL, DataType.GetAllUnitAndSchool)));
             }
 
         }

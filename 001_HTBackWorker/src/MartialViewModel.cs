@@ -87,7 +87,7 @@ namespace HTBackWorker
                     win.ShowDialog();
                     if (!win.IsCancel)
                     {
-                        WriteData(new MsgData(new MsgType(609, DataType.Martial), new MartialArgs(UnitData.UUID, MouseLeft, MouseRight, Space, RKey, new List<string> { XinFa })));
+                        WriteData(new MsgData(new MsgType(MsgToken.MSG_MARTIAL_PUSH, DataType.Martial), new MartialArgs(UnitData.UUID, MouseLeft, MouseRight, Space, RKey, new List<string> { XinFa })));
                     }
                 }
             }

@@ -188,7 +188,7 @@ namespace HTBackWorker
             {
                 if (UnitData != null)
                 {
-                    WriteData(new MsgData(new MsgType(400, DataType.Portrait), new PortraitArgs(UnitData)));
+                    WriteData(new MsgData(new MsgType(MsgToken.MSG_PORTRAIT_SAVE, DataType.Portrait), new PortraitArgs(UnitData)));
                 }
             }
             catch (Exception ex)

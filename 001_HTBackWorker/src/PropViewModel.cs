@@ -345,15 +345,9 @@ namespace HTBackWorker
                         // true, nothing is written.
                         if (!dt.ShowDialog(DialogService._window))
                         {
-                            string uuid = UnitData.UUID;
                             // GetUnitProp keeps only the catalogue entries whose Num is not zero.
                             // If no count was set, an empty collection is sent under code 300.
-                            ObservableCollection<Prop> allProp = GetUnitProp();
-                            PropArgs args = new PropArgs(uuid, allProp);
-                            MsgType msgType = new MsgType(300, DataType.Prop);
-                            MsgData newdata = new MsgData(msgType, args);
-
-                            WriteData(newdata);
+                            WriteData(new MsgData(new MsgType(MsgToken.MSG_PROP_ADD_PROP, DataType.Prop), new PropArgs(UnitData.UUID, GetUnitProp())));
                         }
                         // Runs after the dialog however it closed. Every catalogue count goes back
                         // to 0, so the next AddProp starts from a clean slate.
@@ -364,96 +358,46 @@ namespace HTBackWorker
                     // Level2Name through Level10Name.
                     if (param == CommandParameter.AddZhuJiProp)
                     {
-                        string uuid = UnitData.UUID;
-                        PropArgs args = new PropArgs(uuid, 2);
-                        MsgType msgType = new MsgType(301, DataType.Prop);
-                        MsgData newdata = new MsgData(msgType, args);
-
-                        WriteData(newdata);
+                        WriteData(new MsgData(new MsgType(MsgToken.MSG_PROP_ADD_UPGRADEPROP, DataType.Prop), new PropArgs(UnitData.UUID, 2)));
                     }
                     if (param == CommandParameter.AddJieJingProp)
                     {
-                        string uuid = UnitData.UUID;
-                        PropArgs args = new PropArgs(uuid, 3);
-                        MsgType msgType = new MsgType(301, DataType.Prop);
-                        MsgData newdata = new MsgData(msgType, args);
-
-                        WriteData(newdata);
+                        WriteData(new MsgData(new MsgType(MsgToken.MSG_PROP_ADD_UPGRADEPROP, DataType.Prop), new PropArgs(UnitData.UUID, 3)));
                     }
 
                     if (param == CommandParameter.AddJinDanProp)
                     {
-                        string uuid = UnitData.UUID;
-                        PropArgs args = new PropArgs(uuid, 4);
-                        MsgType msgType = new MsgType(301, DataType.Prop);
-                        MsgData newdata = new MsgData(msgType, args);
-
-                        WriteData(newdata);
+                        WriteData(new MsgData(new MsgType(MsgToken.MSG_PROP_ADD_UPGRADEPROP, DataType.Prop), new PropArgs(UnitData.UUID, 4)));
                     }
                     if (param == CommandParameter.AddJuLingProp)
                     {
-                        string uuid = UnitData.UUID;
-                        PropArgs args = new PropArgs(uuid, 5);
-                        MsgType msgType = new MsgType(301, DataType.Prop);
-                        MsgData newdata = new MsgData(msgType, args);
-
-                        WriteData(newdata);
+                        WriteData(new MsgData(new MsgType(MsgToken.MSG_PROP_ADD_UPGRADEPROP, DataType.Prop), new PropArgs(UnitData.UUID, 5)));
                     }
                     if (param == CommandParameter.AddYuanYingProp)
                     {
-                        string uuid = UnitData.UUID;
-                        PropArgs args = new PropArgs(uuid, 6);
-                        MsgType msgType = new MsgType(301, DataType.Prop);
-                        MsgData newdata = new MsgData(msgType, args);
-
-                        WriteData(newdata);
+                        WriteData(new MsgData(new MsgType(MsgToken.MSG_PROP_ADD_UPGRADEPROP, DataType.Prop), new PropArgs(UnitData.UUID, 6)));
                     }
                     if (param == CommandParameter.AddHuaShenProp)
                     {
-                        string uuid = UnitData.UUID;
-                        PropArgs args = new PropArgs(uuid, 7);
-                        MsgType msgType = new MsgType(301, DataType.Prop);
-                        MsgData newdata = new MsgData(msgType, args);
-
-                        WriteData(newdata);
+                        WriteData(new MsgData(new MsgType(MsgToken.MSG_PROP_ADD_UPGRADEPROP, DataType.Prop), new PropArgs(UnitData.UUID, 7)));
                     }
                     if (param == CommandParameter.AddWuDaoProp)
                     {
-                        string uuid = UnitData.UUID;
-                        PropArgs args = new PropArgs(uuid, 8);
-                        MsgType msgType = new MsgType(301, DataType.Prop);
-                        MsgData newdata = new MsgData(msgType, args);
-
-                        WriteData(newdata);
+                        WriteData(new MsgData(new MsgType(MsgToken.MSG_PROP_ADD_UPGRADEPROP, DataType.Prop), new PropArgs(UnitData.UUID, 8)));
                     }
                     if (param == CommandParameter.AddYuHuaProp)
                     {
-                        string uuid = UnitData.UUID;
-                        PropArgs args = new PropArgs(uuid, 9);
-                        MsgType msgType = new MsgType(301, DataType.Prop);
-                        MsgData newdata = new MsgData(msgType, args);
-
-                        WriteData(newdata);
+                        WriteData(new MsgData(new MsgType(MsgToken.MSG_PROP_ADD_UPGRADEPROP, DataType.Prop), new PropArgs(UnitData.UUID, 9)));
                     }
                     if (param == CommandParameter.AddDengXianProp)
                     {
-                        string uuid = UnitData.UUID;
-                        PropArgs args = new PropArgs(uuid, 10);
-                        MsgType msgType = new MsgType(301, DataType.Prop);
-                        MsgData newdata = new MsgData(msgType, args);
-
-                        WriteData(newdata);
+                        WriteData(new MsgData(new MsgType(MsgToken.MSG_PROP_ADD_UPGRADEPROP, DataType.Prop), new PropArgs(UnitData.UUID, 10)));
                     }
                     // Sends grade 0 under the same code 301. The pack branches never use grade 0
                     // otherwise, and this one is tied to the all-grades parameter.
                     if (param == CommandParameter.AddAllGradeProp)
                     {
-                        string uuid = UnitData.UUID;
-                        PropArgs args = new PropArgs(uuid, 0);
-                        MsgType msgType = new MsgType(301, DataType.Prop);
-                        MsgData newdata = new MsgData(msgType, args);
-
-                        WriteData(newdata);
+                        WriteData(new MsgData(new MsgType(MsgToken.MSG_PROP_ADD_UPGRADEPROP, DataType.Prop), new PropArgs(UnitData.UUID, 0)));
                     }
                   
                     if (param == CommandParameter.AddDaoHun)
@@ -465,13 +409,8 @@ namespace HTBackWorker
                         int[] param2 = snd.ShowDialog();
                         if (param2 != null)
                         {
-                            string uuid = UnitData.UUID;
-                            PropArgs args = new PropArgs(uuid, param2);
                             // The array from the dialog is forwarded whole, under code 302.
-                            MsgType msgType = new MsgType(302, DataType.Prop);
-                            MsgData newdata = new MsgData(msgType, args);
-
-                            WriteData(newdata);
+                            WriteData(new MsgData(new MsgType(MsgToken.MSG_PROP_ADD_DAOHUN, DataType.Prop), new PropArgs(UnitData.UUID, param2)));
                         }
                     }
                     if (param == CommandParameter.AddHuaShenZhiQi)
@@ -483,12 +422,7 @@ namespace HTBackWorker
                         // payload goes out under code 303.
                         if (param2 != null && !snd.IsCancel)
                         {
-                            string uuid = UnitData.UUID;
-                            PropArgs args = new PropArgs(uuid, param2);
-                            MsgType msgType = new MsgType(303, DataType.Prop);
-                            MsgData newdata = new MsgData(msgType, args);
-
-                            WriteData(newdata);
+                            WriteData(new MsgData(new MsgType(MsgToken.MSG_PROP_ADD_HUASHENZHIQI, DataType.Prop), new PropArgs(UnitData.UUID, param2)));
                         }
                     }
                     if (param == CommandParameter.AddFaBao)
@@ -500,12 +434,7 @@ namespace HTBackWorker
                         int[] param2 = snd.ShowDialog();
                         if (param2 != null && !snd.IsCancel)
                         {
-                            string uuid = UnitData.UUID;
-                            PropArgs args = new PropArgs(uuid, param2);
-                            MsgType msgType = new MsgType(312, DataType.Prop);
-                            MsgData newdata = new MsgData(msgType, args);
-
-                            WriteData(newdata);
+                            WriteData(new MsgData(new MsgType(MsgToken.MSG_PROP_ADD_ARTIFACT, DataType.Prop), new PropArgs(UnitData.UUID, param2)));
                         }
                     }
                     if (param == CommandParameter.AddDevilDemon)
@@ -518,12 +447,7 @@ namespace HTBackWorker
                         // sends nothing.
                         if (param2 != null && !snd.IsCancel && param2[0] != 0 && param2[1] != 0)
                         {
-                            string uuid = UnitData.UUID;
-                            PropArgs args = new PropArgs(uuid, param2[0], param2[1]);
-                            MsgType msgType = new MsgType(313, DataType.Prop);
-                            MsgData newdata = new MsgData(msgType, args);
-
-                            WriteData(newdata);
+                            WriteData(new MsgData(new MsgType(MsgToken.MSG_PROP_ADD_DEVILDEMON, DataType.Prop), new PropArgs(UnitData.UUID, param2[0], param2[1])));
                         }
                     }
                 }
@@ -553,17 +477,12 @@ namespace HTBackWorker
                         // UUID and name to token-5 recipients.
                         if (prop.Num <= 0)
                         {
-                            Messenger.Default.Send(new SelectedRootUnitArgs(UnitData.UUID, UnitData.Name), 5);
+                            Messenger.Default.Send(new SelectedRootUnitArgs(UnitData.UUID, UnitData.Name), MessengerToken.BackWorker_SelectedRootUnit);
                             DialogService.ShowInfo("数量必须是大于0的正整数！");
                             return;
                         }
 
-                        string uuid = UnitData.UUID;
-                        PropArgs args = new PropArgs(uuid, prop);
-                        MsgType msgType = new MsgType(309, DataType.Prop);
-                        MsgData newdata = new MsgData(msgType, args);
-
-                        WriteData(newdata);
+                        WriteData(new MsgData(new MsgType(MsgToken.MSG_PROP_CHANGED_NUM, DataType.Prop), new PropArgs(UnitData.UUID, prop)));
                     }
                 }
             }
@@ -594,12 +513,7 @@ namespace HTBackWorker
                             allProp.Add(p as Prop);
                         }
 
-                        string uuid = UnitData.UUID;
-                        PropArgs args = new PropArgs(uuid, allProp);
-                        MsgType msgType = new MsgType(307, DataType.Prop);
-                        MsgData newdata = new MsgData(msgType, args);
-
-                        WriteData(newdata);
+                        WriteData(new MsgData(new MsgType(MsgToken.MSG_PROP_DEL_SELECTEDPROP, DataType.Prop), new PropArgs(UnitData.UUID, allProp)));
                     }
                 }
             }
@@ -620,12 +534,7 @@ namespace HTBackWorker
                 if (UnitData != null && UnitData.Prop != null && UnitData.Prop.Count > 0)
                 {
 
-                    string uuid = UnitData.UUID;
-                    PropArgs args = new PropArgs(uuid, 0);
-                    MsgType msgType = new MsgType(308, DataType.Prop);
-                    MsgData newdata = new MsgData(msgType, args);
-
-                    WriteData(newdata);
+                    WriteData(new MsgData(new MsgType(MsgToken.MSG_PROP_DEL_CLEARALLPROP, DataType.Prop), new PropArgs(UnitData.UUID, 0)));
                 }
             }
             catch (Exception e)
@@ -645,12 +554,7 @@ namespace HTBackWorker
                 if (UnitData != null && UnitData.Prop != null && UnitData.Prop.Count > 0)
                 {
 
-                    string uuid = UnitData.UUID;
-                    PropArgs args = new PropArgs(uuid, 0);
-                    MsgType msgType = new MsgType(306, DataType.Prop);
-                    MsgData newdata = new MsgData(msgType, args);
-
-                    WriteData(newdata);
+                    WriteData(new MsgData(new MsgType(MsgToken.MSG_PROP_STUDYALLBOOK, DataType.Prop), new PropArgs(UnitData.UUID, 0)));
                 }
             }
             catch (Exception e)
@@ -668,12 +572,7 @@ namespace HTBackWorker
             {
                 if (UnitData != null && UnitData.Prop != null && args != null)
                 {
-                    string uuid = UnitData.UUID;
-                    PropArgs cargs = new PropArgs(uuid, args.Prop, args.Index);
-                    MsgType msgType = new MsgType(310, DataType.Prop);
-                    MsgData newdata = new MsgData(msgType, cargs);
-
-                    WriteData(newdata);
+                    WriteData(new MsgData(new MsgType(MsgToken.MSG_PROP_EQUIPEQUIP_PROP, DataType.Prop), new PropArgs(UnitData.UUID, args.Prop, args.Index)));
                 }
             }
             catch (Exception e)
@@ -691,12 +590,7 @@ namespace HTBackWorker
                 if (UnitData != null && UnitData.Prop != null && args != null)
                 {
 
-                    string uuid = UnitData.UUID;
-                    PropArgs cargs = new PropArgs(uuid, args.Prop, args.Index);
-                    MsgType msgType = new MsgType(311, DataType.Prop);
-                    MsgData newdata = new MsgData(msgType, cargs);
-
-                    WriteData(newdata);
+                    WriteData(new MsgData(new MsgType(MsgToken.MSG_PROP_UNEQUIPEQUIP_PROP, DataType.Prop), new PropArgs(UnitData.UUID, args.Prop, args.Index)));
                 }
             }
             catch (Exception e)
@@ -714,12 +608,7 @@ namespace HTBackWorker
             {
                 if (UnitData != null && UnitData.Prop != null && args != null)
                 {
-                    string uuid = UnitData.UUID;
-                    PropArgs cargs = new PropArgs(uuid, args.Prop, args.Index);
-                    MsgType msgType = new MsgType(304, DataType.Prop);
-                    MsgData newdata = new MsgData(msgType, cargs);
-
-                    WriteData(newdata);
+                    WriteData(new MsgData(new MsgType(MsgToken.MSG_PROP_EQUIP_PROP, DataType.Prop), new PropArgs(UnitData.UUID, args.Prop, args.Index)));
                 }
             }
             catch (Exception e)
@@ -737,12 +626,7 @@ namespace HTBackWorker
             {
                 if (UnitData != null && UnitData.Prop != null && args != null)
                 {
-                    string uuid = UnitData.UUID;
-                    PropArgs cargs = new PropArgs(uuid, args.Prop, args.Index);
-                    MsgType msgType = new MsgType(305, DataType.Prop);
-                    MsgData newdata = new MsgData(msgType, cargs);
-
-                    WriteData(newdata);
+                    WriteData(new MsgData(new MsgType(MsgToken.MSG_PROP_UNEQUIP_PROP, DataType.Prop), new PropArgs(UnitData.UUID, args.Prop, args.Index)));
                 }
             }
             catch (Exception e)
@@ -801,7 +685,7 @@ namespace HTBackWorker
                     Artifact artifact = obj as Artifact;
                     if (artifact != null)
                     {
-                        WriteData(new MsgData(new MsgType(7, DataType.GetArtifactSkillEffect), UnitData.UUID, 11, artifact.SkillID));
+                        WriteData(new MsgData(new MsgType(MsgToken.MSG_GET_SKILLEFFECT, DataType.GetArtifactSkillEffect), UnitData.UUID, 11, artifact.SkillID));
                     }
                 }
             }
@@ -866,11 +750,11 @@ namespace HTBackWorker
         /// </summary>
         protected override void RegMessenger()
         {
-            Messenger.Default.Register<MsgData>(this, 1, Loading);
+            Messenger.Default.Register<MsgData>(this, MessengerToken.BackWorker_Loading, Loading);
 
             //单位下拉框改变
-            Messenger.Default.Register<MsgData>(this, 2, SelectedUnitChanged);         
-            Messenger.Default.Register<GameDataArgs>(this, 18, UpdateArtifactSkillEffect);
+            Messenger.Default.Register<MsgData>(this, MessengerToken.BackWorker_SelectedUnitChanged, SelectedUnitChanged);         
+            Messenger.Default.Register<GameDataArgs>(this, MessengerToken.BackWorker_UpdateArtifactSkillEffect, UpdateArtifactSkillEffect);
         }
     }
 }

@@ -702,25 +702,25 @@ namespace HTBackWorker
                                 // The request carries the character UUID together with the picked
                                 // entry's ID and Type; the other cases differ only in the message
                                 // code and in which pick they read.
-                                WriteData(new MsgData(new MsgType(100, DataType.Property), new PropertyArgs(UnitData.UUID, BornLuck.ID, BornLuck.Type)));
+                                WriteData(new MsgData(new MsgType(MsgToken.MSG_PROPERTY_ADD_BORNLUCK, DataType.Property), new PropertyArgs(UnitData.UUID, BornLuck.ID, BornLuck.Type)));
                             }
                             break;
                         case CommandParameter.AddFate:
                             if (FateLuck != null)
                             {
-                                WriteData(new MsgData(new MsgType(101, DataType.Property), new PropertyArgs(UnitData.UUID, FateLuck.ID, FateLuck.Type)));
+                                WriteData(new MsgData(new MsgType(MsgToken.MSG_PROPERTY_ADD_FATELUCK, DataType.Property), new PropertyArgs(UnitData.UUID, FateLuck.ID, FateLuck.Type)));
                             }
                             break;
                         case CommandParameter.AddTaoistHeart:
                             if (TaoistHeartLuck != null)
                             {
-                                WriteData(new MsgData(new MsgType(102, DataType.Property), new PropertyArgs(UnitData.UUID, TaoistHeartLuck.ID, TaoistHeartLuck.Type)));
+                                WriteData(new MsgData(new MsgType(MsgToken.MSG_PROPERTY_ADD_TAOISTHEART, DataType.Property), new PropertyArgs(UnitData.UUID, TaoistHeartLuck.ID, TaoistHeartLuck.Type)));
                             }
                             break;
                         case CommandParameter.AddAfterLuck:
                             if (AfterLuck != null)
                             {
-                                WriteData(new MsgData(new MsgType(103, DataType.Property), new PropertyArgs(UnitData.UUID, AfterLuck.ID, AfterLuck.Type)));
+                                WriteData(new MsgData(new MsgType(MsgToken.MSG_PROPERTY_ADD_AFTERLUCK, DataType.Property), new PropertyArgs(UnitData.UUID, AfterLuck.ID, AfterLuck.Type)));
                             }
                             break;
                     }
@@ -751,25 +751,25 @@ namespace HTBackWorker
                             {
                                 // The ID and Type come from the character's row, for example
                                 // BornLuck[2] when BornLuckSelectedIndex is 2.
-                                WriteData(new MsgData(new MsgType(108, DataType.Property), new PropertyArgs(UnitData.UUID, UnitData.BornLuck[BornLuckSelectedIndex].ID, UnitData.BornLuck[BornLuckSelectedIndex].Type)));
+                                WriteData(new MsgData(new MsgType(MsgToken.MSG_PROPERTY_DEL_BORNLUCK, DataType.Property), new PropertyArgs(UnitData.UUID, UnitData.BornLuck[BornLuckSelectedIndex].ID, UnitData.BornLuck[BornLuckSelectedIndex].Type)));
                             }
                             break;
                         case CommandParameter.DelFate:
                             if (UnitData.FateLuck != null && UnitData.FateLuck.Count > 0 && FateSelectedIndex != -1)
                             {
-                                WriteData(new MsgData(new MsgType(109, DataType.Property), new PropertyArgs(UnitData.UUID, UnitData.FateLuck[FateSelectedIndex].ID, UnitData.FateLuck[FateSelectedIndex].Type)));
+                                WriteData(new MsgData(new MsgType(MsgToken.MSG_PROPERTY_DEL_FATELUCK, DataType.Property), new PropertyArgs(UnitData.UUID, UnitData.FateLuck[FateSelectedIndex].ID, UnitData.FateLuck[FateSelectedIndex].Type)));
                             }
                             break;
                         case CommandParameter.DelTaoistHeart:
                             if (UnitData.TaoistHeart != null && UnitData.TaoistHeart.Count > 0 && TaoistHeartSelectedIndex != -1)
                             {
-                                WriteData(new MsgData(new MsgType(110, DataType.Property), new PropertyArgs(UnitData.UUID, UnitData.TaoistHeart[TaoistHeartSelectedIndex].ID, UnitData.TaoistHeart[TaoistHeartSelectedIndex].Type)));
+                                WriteData(new MsgData(new MsgType(MsgToken.MSG_PROPERTY_DEL_TAOISTHEART, DataType.Property), new PropertyArgs(UnitData.UUID, UnitData.TaoistHeart[TaoistHeartSelectedIndex].ID, UnitData.TaoistHeart[TaoistHeartSelectedIndex].Type)));
                             }
                             break;
                         case CommandParameter.DelAfterLuck:
                             if (UnitData.AfterLuck != null && UnitData.AfterLuck.Count > 0 && AfterLuckSelectedIndex != -1)
                             {
-                                WriteData(new MsgData(new MsgType(111, DataType.Property), new PropertyArgs(UnitData.UUID, UnitData.AfterLuck[AfterLuckSelectedIndex].ID, UnitData.AfterLuck[AfterLuckSelectedIndex].Type)));
+                                WriteData(new MsgData(new MsgType(MsgToken.MSG_PROPERTY_DEL_AFTERLUCK, DataType.Property), new PropertyArgs(UnitData.UUID, UnitData.AfterLuck[AfterLuckSelectedIndex].ID, UnitData.AfterLuck[AfterLuckSelectedIndex].Type)));
                             }
                             break;
                     }
@@ -800,7 +800,7 @@ namespace HTBackWorker
                                     // The arguments in order are the character UUID, the ID of the
                                     // existing row being replaced, and then the new entry's ID and
                                     // Type.
-                                    WriteData(new MsgData(new MsgType(104, DataType.Property), new PropertyArgs(UnitData.UUID, UnitData.BornLuck[BornLuckSelectedIndex].ID, BornLuck.ID, BornLuck.Type)));
+                                    WriteData(new MsgData(new MsgType(MsgToken.MSG_PROPERTY_REPLACE_BORNLUCK, DataType.Property), new PropertyArgs(UnitData.UUID, UnitData.BornLuck[BornLuckSelectedIndex].ID, BornLuck.ID, BornLuck.Type)));
                                 }
                             }
                             break;
@@ -809,7 +809,7 @@ namespace HTBackWorker
                             {
                                 if (FateLuck != null)
                                 {
-                                    WriteData(new MsgData(new MsgType(105, DataType.Property), new PropertyArgs(UnitData.UUID, UnitData.FateLuck[FateSelectedIndex].ID, FateLuck.ID, FateLuck.Type)));
+                                    WriteData(new MsgData(new MsgType(MsgToken.MSG_PROPERTY_REPLACE_FATELUCK, DataType.Property), new PropertyArgs(UnitData.UUID, UnitData.FateLuck[FateSelectedIndex].ID, FateLuck.ID, FateLuck.Type)));
                                 }
                             }
                             break;
@@ -818,7 +818,7 @@ namespace HTBackWorker
                             {
                                 if (TaoistHeartLuck != null)
                                 {
-                                    WriteData(new MsgData(new MsgType(106, DataType.Property), new PropertyArgs(UnitData.UUID, UnitData.TaoistHeart[TaoistHeartSelectedIndex].ID, TaoistHeartLuck.ID, TaoistHeartLuck.Type)));
+                                    WriteData(new MsgData(new MsgType(MsgToken.MSG_PROPERTY_REPLACE_TAOISTHEART, DataType.Property), new PropertyArgs(UnitData.UUID, UnitData.TaoistHeart[TaoistHeartSelectedIndex].ID, TaoistHeartLuck.ID, TaoistHeartLuck.Type)));
                                 }
                             }
                             break;
@@ -827,7 +827,7 @@ namespace HTBackWorker
                             {
                                 if (AfterLuck != null)
                                 {
-                                    WriteData(new MsgData(new MsgType(107, DataType.Property), new PropertyArgs(UnitData.UUID, UnitData.AfterLuck[AfterLuckSelectedIndex].ID, AfterLuck.ID, AfterLuck.Type)));
+                                    WriteData(new MsgData(new MsgType(MsgToken.MSG_PROPERTY_REPLACE_AFTERLUCK, DataType.Property), new PropertyArgs(UnitData.UUID, UnitData.AfterLuck[AfterLuckSelectedIndex].ID, AfterLuck.ID, AfterLuck.Type)));
                                 }
                             }
                             break;
@@ -868,7 +868,7 @@ namespace HTBackWorker
                     }
                     // The whole object goes out, so local edits such as the values set by
                     // FullProperty reach the server only through this save.
-                    WriteData(new MsgData(new MsgType(114, DataType.Property), new PropertyArgs(UnitData)));
+                    WriteData(new MsgData(new MsgType(MsgToken.MSG_PROPERTY_APPLY, DataType.Property), new PropertyArgs(UnitData)));
                 }
             }
             catch (Exception ex)
@@ -915,7 +915,7 @@ namespace HTBackWorker
             {
                 if (UnitData != null)
                 {
-                    WriteData(new MsgData(new MsgType(112, DataType.Property), new PropertyArgs(UnitData.UUID)));
+                    WriteData(new MsgData(new MsgType(MsgToken.MSG_PROPERTY_MOVEPOINT, DataType.Property), new PropertyArgs(UnitData.UUID)));
                 }
             }
             catch (Exception ex)
@@ -947,7 +947,7 @@ namespace HTBackWorker
                             UnitData.ViceType2A != null && UnitData.ViceType2B != null && 
                             UnitData.ViceType3A != null && UnitData.ViceType3B != null)
                         {
-                            WriteData(new MsgData(new MsgType(113, DataType.Property), new PropertyArgs(UnitData)));
+                            WriteData(new MsgData(new MsgType(MsgToken.MSG_PROPERTY_FIELD, DataType.Property), new PropertyArgs(UnitData)));
                             // Tells the user the change has already been sent, so no separate save
                             // is needed for it.
                             this.DialogService.ShowInfo("已向服务端提交信息，无需再次应用修改！");
@@ -1004,7 +1004,7 @@ namespace HTBackWorker
                             UnitData.WingmanEffect = UnitWingmanEffect;
                             UnitData.WingmanFixValue = UnitWingmanFixValue;
                             UnitData.WingmanFixValueUp = UnitWingmanFixValueUp;
-                            WriteData(new MsgData(new MsgType(116, DataType.Property), new PropertyArgs(UnitData)));
+                            WriteData(new MsgData(new MsgType(MsgToken.MSG_PROPERTY_REBORN, DataType.Property), new PropertyArgs(UnitData)));
                             this.DialogService.ShowInfo("已向服务端提交信息，无需再次应用修改！");
                         }
                     }
@@ -1099,7 +1099,7 @@ namespace HTBackWorker
                         {
                             // PlayerUpGrade packs the character UUID, the requested level and the
                             // selected fate ID, for example level 3 for the fate at index 0.
-                            WriteData(new MsgData(new MsgType(115, DataType.Property), new PropertyArgs(new PlayerUpGrade(UnitData.UUID, gradeLevel, UnitData.FateLuck[FateSelectedIndex].ID))));
+                            WriteData(new MsgData(new MsgType(MsgToken.MSG_PROPERTY_PLAYERUPGRADE, DataType.Property), new PropertyArgs(new PlayerUpGrade(UnitData.UUID, gradeLevel, UnitData.FateLuck[FateSelectedIndex].ID))));
                         }
                     }
                 }  
@@ -1185,8 +1185,8 @@ namespace HTBackWorker
         /// </summary>
         protected override void RegMessenger()
         {
-            Messenger.Default.Register<MsgData>(this, 1, Loading);
-            Messenger.Default.Register<MsgData>(this, 2, SelectedUnitChanged);
+            Messenger.Default.Register<MsgData>(this, MessengerToken.BackWorker_Loading, Loading);
+            Messenger.Default.Register<MsgData>(this, MessengerToken.BackWorker_SelectedUnitChanged, SelectedUnitChanged);
         }
     }
 }

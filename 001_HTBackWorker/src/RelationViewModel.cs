@@ -444,45 +444,45 @@ namespace HTBackWorker
 							// IListToRelations gives every picked unit the same value, 300, as the
 							// relation's second argument, so all new links from one pick start
 							// equal.
-							WriteData(new MsgData(new MsgType(200, DataType.Relation), new RelationArgs(UnitData.UUID, IListToRelations(rels, 300), IsChildrenTwoWay)));
+							WriteData(new MsgData(new MsgType(MsgToken.MSG_RELATION_ADD_CHILDREN, DataType.Relation), new RelationArgs(UnitData.UUID, IListToRelations(rels, 300), IsChildrenTwoWay)));
 						}
 						if (param == CommandParameter.AddChildrenPrivate)
 						{
-							WriteData(new MsgData(new MsgType(201, DataType.Relation), new RelationArgs(UnitData.UUID, IListToRelations(rels, 300), IsChildrenPrivateTwoWay)));
+							WriteData(new MsgData(new MsgType(MsgToken.MSG_RELATION_ADD_PRIVATECHILDREN, DataType.Relation), new RelationArgs(UnitData.UUID, IListToRelations(rels, 300), IsChildrenPrivateTwoWay)));
 						}
 						if (param == CommandParameter.AddBrother)
 						{
-							WriteData(new MsgData(new MsgType(202, DataType.Relation), new RelationArgs(UnitData.UUID, IListToRelations(rels, 300), IsBrotherTwoWay)));
+							WriteData(new MsgData(new MsgType(MsgToken.MSG_RELATION_ADD_BROTHER, DataType.Relation), new RelationArgs(UnitData.UUID, IListToRelations(rels, 300), IsBrotherTwoWay)));
 						}
 						if (param == CommandParameter.AddParentBack)	// 左孩子右父亲。
 						{
-							WriteData(new MsgData(new MsgType(203, DataType.Relation), new RelationArgs(UnitData.UUID, IListToRelations(rels, 300), IsParentBackTwoWay)));
+							WriteData(new MsgData(new MsgType(MsgToken.MSG_RELATION_ADD_PARENTBACK, DataType.Relation), new RelationArgs(UnitData.UUID, IListToRelations(rels, 300), IsParentBackTwoWay)));
 						}
 						if (param == CommandParameter.AddChildrenBack)
 						{
-							WriteData(new MsgData(new MsgType(204, DataType.Relation), new RelationArgs(UnitData.UUID, IListToRelations(rels, 300), IsChildrenBackTwoWay)));
+							WriteData(new MsgData(new MsgType(MsgToken.MSG_RELATION_ADD_CHILDRENBACK, DataType.Relation), new RelationArgs(UnitData.UUID, IListToRelations(rels, 300), IsChildrenBackTwoWay)));
 						}
 						if (param == CommandParameter.AddBrotherBack)
 						{
-							WriteData(new MsgData(new MsgType(205, DataType.Relation), new RelationArgs(UnitData.UUID, IListToRelations(rels, 300), IsBrotherBackTwoWay)));
+							WriteData(new MsgData(new MsgType(MsgToken.MSG_RELATION_ADD_BROTHERBACK, DataType.Relation), new RelationArgs(UnitData.UUID, IListToRelations(rels, 300), IsBrotherBackTwoWay)));
 						}
 						if (param == CommandParameter.AddLover)
 						{
-							WriteData(new MsgData(new MsgType(206, DataType.Relation), new RelationArgs(UnitData.UUID, IListToRelations(rels, 300), IsLoverTwoWay)));
+							WriteData(new MsgData(new MsgType(MsgToken.MSG_RELATION_ADD_LOVER, DataType.Relation), new RelationArgs(UnitData.UUID, IListToRelations(rels, 300), IsLoverTwoWay)));
 						}
 						if (param == CommandParameter.AddMaster)	// 右师傅左徒弟。
 						{
-							WriteData(new MsgData(new MsgType(207, DataType.Relation), new RelationArgs(UnitData.UUID, IListToRelations(rels, 300), IsMasterTwoWay)));
+							WriteData(new MsgData(new MsgType(MsgToken.MSG_RELATION_ADD_MASTER, DataType.Relation), new RelationArgs(UnitData.UUID, IListToRelations(rels, 300), IsMasterTwoWay)));
 						}
 						if (param == CommandParameter.AddStudent)	// 左师傅右徒弟。
 						{
-							WriteData(new MsgData(new MsgType(208, DataType.Relation), new RelationArgs(UnitData.UUID, IListToRelations(rels, 300), IsStudentTwoWay)));
+							WriteData(new MsgData(new MsgType(MsgToken.MSG_RELATION_ADD_STUDENT, DataType.Relation), new RelationArgs(UnitData.UUID, IListToRelations(rels, 300), IsStudentTwoWay)));
 						}
 						if (param == CommandParameter.AddRelation)
 						{
 							// The general relation kind is always sent as two-way, whatever the
 							// other flags say.
-							WriteData(new MsgData(new MsgType(209, DataType.Relation), new RelationArgs(UnitData.UUID, IListToRelations(rels, 300), true)));
+							WriteData(new MsgData(new MsgType(MsgToken.MSG_RELATION_ADD_RELATION, DataType.Relation), new RelationArgs(UnitData.UUID, IListToRelations(rels, 300), true)));
 						}
 					}
 				}
@@ -515,7 +515,7 @@ namespace HTBackWorker
 
 							if (re is IList rels)
 							{
-								WriteData(new MsgData(new MsgType(222, DataType.Relation), new RelationArgs(UnitData.UUID, Parent, IListToRelations(rels, 300), IsParentTwoWay)));
+								WriteData(new MsgData(new MsgType(MsgToken.MSG_RELATION_REPLACE_PARENT, DataType.Relation), new RelationArgs(UnitData.UUID, Parent, IListToRelations(rels, 300), IsParentTwoWay)));
 							}
 						}
 					}
@@ -529,7 +529,7 @@ namespace HTBackWorker
 
 							if (re is IList rels)
 							{
-								WriteData(new MsgData(new MsgType(223, DataType.Relation), new RelationArgs(UnitData.UUID, Married, IListToRelations(rels, 300), IsMarriedTwoWay)));
+								WriteData(new MsgData(new MsgType(MsgToken.MSG_RELATION_REPLACE_MARRIED, DataType.Relation), new RelationArgs(UnitData.UUID, Married, IListToRelations(rels, 300), IsMarriedTwoWay)));
 							}
 						}
 					}
@@ -559,28 +559,28 @@ namespace HTBackWorker
 						// a placeholder parent with no id is never sent.
 						if (Parent != null && !string.IsNullOrEmpty(Parent.UUID))
 						{
-							WriteData(new MsgData(new MsgType(210, DataType.Relation), new RelationArgs(UnitData.UUID, Parent, IsParentTwoWay)));
+							WriteData(new MsgData(new MsgType(MsgToken.MSG_RELATION_DEL_PARENT, DataType.Relation), new RelationArgs(UnitData.UUID, Parent, IsParentTwoWay)));
 						}
 					}
 					else if (param == CommandParameter.DelChildren)
 					{
 						if (Children != null)
 						{
-							WriteData(new MsgData(new MsgType(211, DataType.Relation), new RelationArgs(UnitData.UUID, Children, IsChildrenTwoWay)));
+							WriteData(new MsgData(new MsgType(MsgToken.MSG_RELATION_DEL_CHILDREN, DataType.Relation), new RelationArgs(UnitData.UUID, Children, IsChildrenTwoWay)));
 						}
 					}
 					else if (param == CommandParameter.DelChildrenPrivate)
 					{
 						if (ChildrenPrivate != null)
 						{
-							WriteData(new MsgData(new MsgType(212, DataType.Relation), new RelationArgs(UnitData.UUID, ChildrenPrivate, IsChildrenPrivateTwoWay)));
+							WriteData(new MsgData(new MsgType(MsgToken.MSG_RELATION_DEL_PRIVATECHILDREN, DataType.Relation), new RelationArgs(UnitData.UUID, ChildrenPrivate, IsChildrenPrivateTwoWay)));
 						}
 					}
 					else if (param == CommandParameter.DelBrother)
 					{
 						if (Brother != null)
 						{
-							WriteData(new MsgData(new MsgType(213, DataType.Relation), new RelationArgs(UnitData.UUID, Brother, IsBrotherTwoWay)));
+							WriteData(new MsgData(new MsgType(MsgToken.MSG_RELATION_DEL_BROTHER, DataType.Relation), new RelationArgs(UnitData.UUID, Brother, IsBrotherTwoWay)));
 						}
 					}
 					else if (param == CommandParameter.DelParentBack)	// 左孩子右父亲。
@@ -589,42 +589,42 @@ namespace HTBackWorker
 						{
 							// Reads the backing field directly. The property getter returns that
 							// same field, so the value sent is the same as IsParentBackTwoWay.
-							WriteData(new MsgData(new MsgType(214, DataType.Relation), new RelationArgs(UnitData.UUID, ParentBack, _IsParentBackTwoWay)));
+							WriteData(new MsgData(new MsgType(MsgToken.MSG_RELATION_DEL_PARENTBACK, DataType.Relation), new RelationArgs(UnitData.UUID, ParentBack, _IsParentBackTwoWay)));
 						}
 					}
 					else if (param == CommandParameter.DelChildrenBack)
 					{
 						if (ChildrenBack != null)
 						{
-							WriteData(new MsgData(new MsgType(215, DataType.Relation), new RelationArgs(UnitData.UUID, ChildrenBack, _IsChildrenBackTwoWay)));
+							WriteData(new MsgData(new MsgType(MsgToken.MSG_RELATION_DEL_CHILDRENBACK, DataType.Relation), new RelationArgs(UnitData.UUID, ChildrenBack, _IsChildrenBackTwoWay)));
 						}
 					}
 					else if (param == CommandParameter.DelBrotherBack)
 					{
 						if (BrotherBack != null)
 						{
-							WriteData(new MsgData(new MsgType(216, DataType.Relation), new RelationArgs(UnitData.UUID, BrotherBack, IsBrotherBackTwoWay)));
+							WriteData(new MsgData(new MsgType(MsgToken.MSG_RELATION_DEL_BROTHERBACK, DataType.Relation), new RelationArgs(UnitData.UUID, BrotherBack, IsBrotherBackTwoWay)));
 						}
 					}
 					else if (param == CommandParameter.DelLover)
 					{
 						if (Lover != null)
 						{
-							WriteData(new MsgData(new MsgType(218, DataType.Relation), new RelationArgs(UnitData.UUID, Lover, IsLoverTwoWay)));
+							WriteData(new MsgData(new MsgType(MsgToken.MSG_RELATION_DEL_LOVER, DataType.Relation), new RelationArgs(UnitData.UUID, Lover, IsLoverTwoWay)));
 						}
 					}
 					else if (param == CommandParameter.DelMaster)	// 右师傅左徒弟。
 					{
 						if (Master != null)
 						{
-							WriteData(new MsgData(new MsgType(219, DataType.Relation), new RelationArgs(UnitData.UUID, Master, IsMasterTwoWay)));
+							WriteData(new MsgData(new MsgType(MsgToken.MSG_RELATION_DEL_MASTER, DataType.Relation), new RelationArgs(UnitData.UUID, Master, IsMasterTwoWay)));
 						}
 					}
 					else if (param == CommandParameter.DelStudent)	// 左师傅右徒弟。
 					{
 						if (Student != null)
 						{
-							WriteData(new MsgData(new MsgType(220, DataType.Relation), new RelationArgs(UnitData.UUID, Student, IsStudentTwoWay)));
+							WriteData(new MsgData(new MsgType(MsgToken.MSG_RELATION_DEL_STUDENT, DataType.Relation), new RelationArgs(UnitData.UUID, Student, IsStudentTwoWay)));
 						}
 					}
 					else if (param == CommandParameter.DelRelation)
@@ -633,7 +633,7 @@ namespace HTBackWorker
 						{
 							// The general relation is removed with the two-way argument fixed at
 							// true.
-							WriteData(new MsgData(new MsgType(221, DataType.Relation), new RelationArgs(UnitData.UUID, Relation, true)));
+							WriteData(new MsgData(new MsgType(MsgToken.MSG_RELATION_DEL_RELATION, DataType.Relation), new RelationArgs(UnitData.UUID, Relation, true)));
 						}
 					}
 					else if (param == CommandParameter.DelMarried)
@@ -642,7 +642,7 @@ namespace HTBackWorker
 						// parent delete.
 						if (Married != null && !string.IsNullOrEmpty(Married.UUID))
 						{
-							WriteData(new MsgData(new MsgType(217, DataType.Relation), new RelationArgs(UnitData.UUID, Married, IsMarriedTwoWay)));
+							WriteData(new MsgData(new MsgType(MsgToken.MSG_RELATION_DEL_MARRIED, DataType.Relation), new RelationArgs(UnitData.UUID, Married, IsMarriedTwoWay)));
 						}
 					}
 				}
@@ -671,7 +671,7 @@ namespace HTBackWorker
 						{
 							// Sends the selected general relation as it stands, with two-way fixed
 							// at true.
-							WriteData(new MsgData(new MsgType(225, DataType.Relation), new RelationArgs(UnitData.UUID, Relation, true)));
+							WriteData(new MsgData(new MsgType(MsgToken.MSG_RELATION_SAVEINTIM, DataType.Relation), new RelationArgs(UnitData.UUID, Relation, true)));
 						}
 					}
 				}
@@ -693,7 +693,7 @@ namespace HTBackWorker
 				{
 					// Carries only the unit's UUID, with no relation list or flag, so the receiver
 					// works out the siblings from the id alone.
-					WriteData(new MsgData(new MsgType(224, DataType.Relation), new RelationArgs(UnitData.UUID)));
+					WriteData(new MsgData(new MsgType(MsgToken.MSG_RELATION_LOVERTOBROTHER, DataType.Relation), new RelationArgs(UnitData.UUID)));
 				}
 			}
 			catch (Exception ex)

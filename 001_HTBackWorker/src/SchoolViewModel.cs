@@ -180,7 +180,7 @@ namespace HTBackWorker
             {
                 if (School != null)
                 {
-                    WriteData(new MsgData(new MsgType(500, DataType.School), new SchoolArgs(School)));
+                    WriteData(new MsgData(new MsgType(MsgToken.MSG_SCHOOL_SAVE_PROPERTY, DataType.School), new SchoolArgs(School)));
                 }
             }
             catch (Exception ex)
@@ -196,7 +196,7 @@ namespace HTBackWorker
                 if (School != null && selectedItems is IList list && list.Count > 0)
                 {
                     ObservableCollection<Unit> units = new ObservableCollection<Unit>(list.OfType<Unit>());
-                    WriteData(new MsgData(new MsgType(502, DataType.School), new SchoolArgs(School.UUID, units)));
+                    WriteData(new MsgData(new MsgType(MsgToken.MSG_SCHOOL_DEL_SCHOOLUNIT, DataType.School), new SchoolArgs(School.UUID, units)));
                 }
             }
             catch (Exception ex)
@@ -211,7 +211,7 @@ namespace HTBackWorker
             {
                 if (School != null && selectedItem is Unit unit)
                 {
-                    WriteData(new MsgData(new MsgType(503, DataType.School), new SchoolArgs(School.UUID, unit.UUID)));
+                    WriteData(new MsgData(new MsgType(MsgToken.MSG_SCHOOL_CHANGED_BASTYPE, DataType.School), new SchoolArgs(School.UUID, unit.UUID)));
                 }
             }
             catch (Exception ex)
@@ -226,7 +226,7 @@ namespace HTBackWorker
             {
                 if (School != null && School.DieUnit != null && School.DieUnit.Count > 0)
                 {
-                    WriteData(new MsgData(new MsgType(504, DataType.School), new SchoolArgs(School.UUID, School.DieUnit)));
+                    WriteData(new MsgData(new MsgType(MsgToken.MSG_SCHOOL_REVIVE_SCHOOLUNIT, DataType.School), new SchoolArgs(School.UUID, School.DieUnit)));
                 }
             }
             catch (Exception ex)
@@ -241,7 +241,7 @@ namespace HTBackWorker
             {
                 if (School != null)
                 {
-                    WriteData(new MsgData(new MsgType(505, DataType.School), new SchoolArgs(School.UUID, Money)));
+                    WriteData(new MsgData(new MsgType(MsgToken.MSG_SCHOOL_GIVE_MONEY, DataType.School), new SchoolArgs(School.UUID, Money)));
                 }
             }
             catch (Exception ex)
@@ -256,7 +256,7 @@ namespace HTBackWorker
             {
                 if (School != null)
                 {
-                    WriteData(new MsgData(new MsgType(506, DataType.School), new SchoolArgs(School.UUID, Relation)));
+                    WriteData(new MsgData(new MsgType(MsgToken.MSG_SCHOOL_ALLFRIEND, DataType.School), new SchoolArgs(School.UUID, Relation)));
                 }
             }
             catch (Exception ex)
@@ -271,7 +271,7 @@ namespace HTBackWorker
             {
                 if (School != null && TaoistSeed != null)
                 {
-                    WriteData(new MsgData(new MsgType(507, DataType.School), new SchoolArgs(School.UUID, TaoistSeed)));
+                    WriteData(new MsgData(new MsgType(MsgToken.MSG_SCHOOL_ALLHERO, DataType.School), new SchoolArgs(School.UUID, TaoistSeed)));
                 }
             }
             catch (Exception ex)

@@ -179,7 +179,7 @@ namespace HTBackWorker.Windows
         {
             // Every post assignment goes out under the same message type, 501 with
             // DataType.School, so only the args tell the posts apart.
-            _VM.WriteMsgData(new MsgData(new MsgType(501, DataType.School), args));
+            _VM.WriteMsgData(new MsgData(new MsgType(MsgToken.MSG_SCHOOL_ADD_DEPARTMENTTYPE, DataType.School), args));
         }
 
         /// <summary>
