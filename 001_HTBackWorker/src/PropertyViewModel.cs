@@ -1057,7 +1057,7 @@ namespace HTBackWorker
         /// Works the same way as AddWingmanFixValue, but for the upgrade fix value list, which is
         /// filled from the same catalog call.
         /// </summary>
-        private void AddwingmanFixValueUp()
+        private void AddWingmanFixValueUp()
         {
             if (SelectedWingmanFixValueUp != null)
             {
@@ -1175,7 +1175,7 @@ namespace HTBackWorker
             RebornCommand = new RelayCommand(RebornData);
             WingmanSelectedChangedCommand = new RelayCommand<object>(WingmanSelectedChanged);
             AddWingmanFixValueCommand = new RelayCommand(AddWingmanFixValue);
-            AddWingmanFixValueUpCommand = new RelayCommand(AddwingmanFixValueUp);
+            AddWingmanFixValueUpCommand = new RelayCommand(AddWingmanFixValueUp);
             AddWingmanEffectCommand= new RelayCommand(AddWingmanEffect);
 
         }

@@ -7,16 +7,16 @@ namespace TallaLix.Event
     /// </summary>
     public class ListenEvent
     {
-        public delegate void ReceiveErrrEventHandler(Exception e);
+        public delegate void ReceiveErrorEventHandler(Exception e);
         /// <summary>
         /// 接受异常事件
         /// </summary>
-        public event ReceiveErrrEventHandler ReceiveError;
-        public delegate void ReceiveMsgEvnetHandler(MsgData e);
+        public event ReceiveErrorEventHandler ReceiveError;
+        public delegate void ReceiveMsgEventHandler(MsgData e);
         /// <summary>
         /// 接受消息事件
         /// </summary>
-        public event ReceiveMsgEvnetHandler ReceiveMsg;
+        public event ReceiveMsgEventHandler ReceiveMsg;
         /// <summary>
         /// ReceiveMsg事件处理器
         /// </summary>
