@@ -13,7 +13,7 @@ namespace TallaLix
         /// <summary>
         /// 派列类型
         /// </summary>
-        private int batType;
+        private int basType;
 
         /// <summary>
         /// 介绍Tips
@@ -38,12 +38,10 @@ namespace TallaLix
         /// </summary>
         public int BasType
         {
-            get { return this.batType; }
+            get { return this.basType; }
             set
             {
-                this.batType = value;
-                // The raised name follows the property BasType, not the backing field batType.
-                // Bindings listen for the property name, so the two must not be swapped.
+                this.basType = value;
                 this.OnPropertyChanged("BasType");
             }
         }

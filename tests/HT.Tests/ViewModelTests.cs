@@ -150,17 +150,17 @@ namespace HT.Tests
             unit.Age = 77;
             unit.Grade = editor.Property.AllGrade.Last();
             editor.Run(() => editor.Property.SaveDataCommand.Execute(default));
-            Assert.Equal(77, editor.Received(114).Last().PropertyArgs.UnitData.Age);
+            Assert.Equal(77, editor.Received(MsgToken.MSG_PROPERTY_APPLY).Last().PropertyArgs.UnitData.Age);
 
             editor.Select(editor.UnitNamed("李四"));
             Assert.Equal(77, editor.Property.UnitData.Age);
             Assert.Same(editor.Property.AllGrade.Last(), editor.Property.UnitData.Grade);
             Assert.Contains(editor.Property.UnitData.Hobby1, editor.Property.AllHobby);
 
-            int sent = editor.Received(114).Length;
+            int sent = editor.Received(MsgToken.MSG_PROPERTY_APPLY).Length;
             editor.Property.UnitData.PointX = 200;
             editor.Run(() => editor.Property.SaveDataCommand.Execute(default));
-            Assert.Equal(sent, editor.Received(114).Length);
+            Assert.Equal(sent, editor.Received(MsgToken.MSG_PROPERTY_APPLY).Length);
         }
 
         [Fact]
@@ -170,12 +170,12 @@ namespace HT.Tests
             Prop prop = editor.Prop.UnitData.Prop[0];
             prop.Num = 9;
             editor.Run(() => editor.Prop.ChangedDataCommand.Execute(prop));
-            MsgData sent = editor.Received(309).Last();
+            MsgData sent = editor.Received(MsgToken.MSG_PROP_CHANGED_NUM).Last();
             Assert.Equal(("u-1", prop.ID, 9), (sent.PropArgs.UnitID, sent.PropArgs.Prop.ID, sent.PropArgs.Prop.Num));
 
             prop.Num = 0;
             editor.Run(() => editor.Prop.ChangedDataCommand.Execute(prop));
-            Assert.Single(editor.Received(309));
+            Assert.Single(editor.Received(MsgToken.MSG_PROP_CHANGED_NUM));
 
             editor.Prop.SearchCommand.Execute("剑");
             Assert.Equal(new[] { "太极剑谱", "青锋剑" }, editor.Prop.AllProp.Select(p => p.Name));
@@ -189,7 +189,7 @@ namespace HT.Tests
             relation.Intim = 95;
             editor.Relation.Relation = relation;
             editor.Run(() => editor.Relation.SaveDataCommand.Execute(CommandParameter.SaveRelation));
-            MsgData sent = editor.Received(225).Last();
+            MsgData sent = editor.Received(MsgToken.MSG_RELATION_SAVEINTIM).Last();
             Assert.Equal(("u-1", "u-3", 95f), (sent.RelationArgs.SourceUnitID, sent.RelationArgs.SourceRelation.UUID, sent.RelationArgs.SourceRelation.Intim));
 
             SelectedRootUnitArgs jump = null;
@@ -206,7 +206,7 @@ namespace HT.Tests
             editor.School.School.Money = 4321;
             editor.School.School.SchoolFate = editor.School.AllSchoolLuck.Last();
             editor.Run(() => editor.School.SaveDataCommand.Execute(null));
-            Assert.Equal(4321L, editor.Received(500).Last().SchoolArgs.SchoolData.Money);
+            Assert.Equal(4321L, editor.Received(MsgToken.MSG_SCHOOL_SAVE_PROPERTY).Last().SchoolArgs.SchoolData.Money);
 
             editor.Select(editor.Main.SchoolList[0]);
             Assert.Equal(4321L, editor.School.School.Money);
@@ -219,7 +219,7 @@ namespace HT.Tests
             editor.Select(editor.UnitNamed("王五"));
             editor.Portrait.UnitData.Hat.ID = 7;
             editor.Run(() => editor.Portrait.SaveDataCommand.Execute(null));
-            Assert.Equal(7, editor.Received(400).Last().PortraitArgs.UnitData.Hat.ID);
+            Assert.Equal(7, editor.Received(MsgToken.MSG_PORTRAIT_SAVE).Last().PortraitArgs.UnitData.Hat.ID);
 
             editor.Select(editor.UnitNamed("王五"));
             Assert.Equal(7, editor.Portrait.UnitData.Hat.ID);
@@ -233,7 +233,7 @@ namespace HT.Tests
             editor.Main.TransferData.IsAI = false;
             editor.Run(() => editor.Main.StartTransferUnitCommand.Execute(null));
 
-            TransferUnitArgs sent = editor.Received(700).Last().TransferUnitArgs;
+            TransferUnitArgs sent = editor.Received(MsgToken.MSG_TRANSFER_START).Last().TransferUnitArgs;
             Assert.Equal(("save1", false, true), (sent.Folder, sent.TransferData.IsAI, sent.TransferData.IsLuck));
             Assert.Equal("u-3", Assert.Single(sent.Units).UUID);
         }
